@@ -9,6 +9,7 @@ public class Flytta : MonoBehaviour
     private Rigidbody2D rb;
 
     private bool marknivå;
+    private bool hopp;
     public Transform markkontroll;
     public float kontrollradie;
     public LayerMask vadÄrMarknivå;
@@ -18,6 +19,8 @@ public class Flytta : MonoBehaviour
         rb = GetComponent<Rigidbody2D>();
     }
 
+    void Update() => hopp |= Input.GetKeyDown(KeyCode.UpArrow);
+
     void FixedUpdate()
     {
         marknivå = Physics2D.OverlapCircle(markkontroll.position, kontrollradie, vadÄrMarknivå);
@@ -26,9 +29,10 @@ public class Flytta : MonoBehaviour
 
         rb.velocity = new Vector2(moveInput * hastighet, rb.velocity.y);
 
-        if(Input.GetKeyDown(KeyCode.UpArrow) && marknivå == true)
+        if(hopp && marknivå == true)
         {
             rb.velocity = Vector2.up * hoppa;
         }
+        hopp = false;
     }
 }
