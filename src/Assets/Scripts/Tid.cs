@@ -15,8 +15,6 @@ public class Tid : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var timerRunning = Time.time - starttid;
-        string time = timerRunning.ToString("f2");
-        tidräknare.text = time;
+        tidräknare.text = (Time.time - starttid).ToString("f2");
     }
 }
