@@ -14,7 +14,7 @@ public class HorisontellStuds : MonoBehaviour
     {
         if (col.transform.CompareTag("HorisontellStuds"))
         {
-            rb.velocity = new Vector2(-1f*längd,0f);
+            rb.velocity = new Vector2(-längd,0f);
         }
     }
 }
